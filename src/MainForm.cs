@@ -429,16 +429,16 @@ namespace XGWarCatCPanel
 
 		/// <summary>
 		/// Reads the "_DEF" values from the primary adapter key into the controls only. It sets
-		/// options to checked but never unchecks them, and nothing is saved until Apply or OK.
+		/// each option to its default state, checked or not, and nothing is saved until Apply or OK.
 		/// </summary>
 		void LoadDefaults()
 		{
 			string keyval = "";
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AntiAlias_DEF");
-			if (keyval == "2")
+			CheckAntiAlias.Checked = (keyval == "2");
+			if (CheckAntiAlias.Checked)
 			{ //AA enabled?
-				CheckAntiAlias.Checked = true;
-				keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AnsiAliasSamples_DEF");
+				keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AntiAliasSamples_DEF");
 				if (keyval == "" || keyval == "2")
 				{ //2X;
 					ComboAntiAlias.SelectedIndex = 0;
@@ -454,9 +454,9 @@ namespace XGWarCatCPanel
 			}
 
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "ASTT_DEF");
-			if (keyval == "1")
+			CheckAdaptiveAA.Checked = (keyval == "1");
+			if (CheckAdaptiveAA.Checked)
 			{ //AdaptAA enabled?
-				CheckAdaptiveAA.Checked = true;
 				keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "ASD_DEF");
 				if (keyval == "" || keyval == "0")
 				{ //Perf;
@@ -473,9 +473,9 @@ namespace XGWarCatCPanel
 			}
 
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "Aniso_DEF");
-			if (keyval == "1")
+			CheckAF.Checked = (keyval == "1");
+			if (CheckAF.Checked)
 			{ //AF enabled?
-				CheckAF.Checked = true;
 				keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AnisoDegree_DEF");
 				if (keyval == "" || keyval == "2")
 				{ //2X;
@@ -510,19 +510,19 @@ namespace XGWarCatCPanel
 			else if (keyval == "3") RadioVSAlwayOn.Checked = true;
 
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "GI_DEF");
-			if (keyval == "1") CheckGeoInst.Checked = true;
+			CheckGeoInst.Checked = (keyval == "1");
 
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "EnableTripleBuffering_DEF");
-			if (keyval == "1") CheckTriBuf.Checked = true;
+			CheckTriBuf.Checked = (keyval == "1");
 
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "PixelCenter_DEF");
-			if (keyval == "1") CheckPixelCenter.Checked = true;
+			CheckPixelCenter.Checked = (keyval == "1");
 			
 			
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "CatalystAI_DEF");
-			if (keyval != "0" && keyval != "")
+			CheckCatalystAI.Checked = (keyval != "0" && keyval != "");
+			if (CheckCatalystAI.Checked)
 			{
-				CheckCatalystAI.Checked = true;
 				if (keyval == "1") ComboCatalystAI.SelectedIndex = 0;
 				else ComboCatalystAI.SelectedIndex = 1;
 			}
