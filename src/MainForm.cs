@@ -86,19 +86,20 @@ namespace XGWarCatCPanel
 					{
 						// An adapter whose description ends in "Secondary" fills VideoClass1 but
 						// never sets found. Only a primary adapter with a Catalyst_Version value
-						// passes the check.
-						if (((string)rootkey.GetValue("Device Description")).EndsWith("Secondary"))
+						// passes the check; a missing value reads as empty.
+						if (((string)rootkey.GetValue("Device Description", "")).EndsWith("Secondary"))
 						{ //Secondary drive
 							VideoClass1 = @"SYSTEM\CurrentControlSet\Control\Video\" + item + @"\0000";
 						}
 						else
 						{
-							if ((string)rootkey.GetValue("Catalyst_Version") != "")
+							if ((string)rootkey.GetValue("Catalyst_Version", "") != "")
 							{
 								VideoClass0 = @"SYSTEM\CurrentControlSet\Control\Video\" + item + @"\0000";
 								found = true;
 							}
 						}
+						rootkey.Close();
 					}
 				}
 				ClassKeys.Close();
@@ -116,8 +117,9 @@ namespace XGWarCatCPanel
 			if (WarDrvKey != null)
 			{
 				// The driver is recognised only when the XGWarCat value is the string "1".
-				if ((string)WarDrvKey.GetValue("XGWarCat") == "1") return true;
+				bool driver = (string)WarDrvKey.GetValue("XGWarCat") == "1";
 				WarDrvKey.Close();
+				if (driver) return true;
 			}
 			return false;
 		}
@@ -129,8 +131,9 @@ namespace XGWarCatCPanel
 			{
 				// A missing InitialLoad value reads as null, which is not "0", so it also counts
 				// as a first run.
-				if ((string)WarDrvKey.GetValue("InitialLoad") != "0") return true;
+				bool initial = (string)WarDrvKey.GetValue("InitialLoad") != "0";
 				WarDrvKey.Close();
+				if (initial) return true;
 			}
 			return false;
 		}
@@ -162,10 +165,10 @@ namespace XGWarCatCPanel
 
 		void ChangeSetting(string sub, string val)
 		{
-			// Every setting goes to both the primary and the secondary adapter key, but loading
-			// reads only VideoClass0.
+			// Every setting goes to the primary and, where there is one, the secondary adapter key,
+			// but loading reads only VideoClass0.
 			SetRegStr(Registry.LocalMachine, VideoClass0, sub, val);
-			SetRegStr(Registry.LocalMachine, VideoClass1, sub, val);
+			if (VideoClass1 != "") SetRegStr(Registry.LocalMachine, VideoClass1, sub, val);
 		}
 
 		void ApplySettings()
@@ -311,6 +314,7 @@ namespace XGWarCatCPanel
 			}
 
 			InitVideoKeys();
+			if (VideoClass0 == "") return;
 
 			//populate current settings
 			//check for initial install

@@ -14,6 +14,7 @@ namespace XGWarCatCPanel.Tests
 		const string Driver = @"SYSTEM\CurrentControlSet\Services\TalvaTro\XGWarCat";
 		const string Primary = @"SYSTEM\CurrentControlSet\Control\Video\{0a7e4c21-1111-4e6f-9a1b-2c3d4e5f6a70}\0000";
 		const string Secondary = @"SYSTEM\CurrentControlSet\Control\Video\{0a7e4c21-2222-4e6f-9a1b-2c3d4e5f6a71}\0000";
+		const string Other = @"SYSTEM\CurrentControlSet\Control\Video\{0a7e4c21-3333-4e6f-9a1b-2c3d4e5f6a72}\0000";
 
 		// Every current setting differs from its default, so a test can tell which of them the panel shows.
 		static readonly string[] Settings = {
@@ -41,13 +42,15 @@ namespace XGWarCatCPanel.Tests
 			using (RegistryKey k = Registry.LocalMachine.OpenSubKey(key)) return (string)k.GetValue(name);
 		}
 
-		/// Lays the driver's key with XGWarCat (none where it is null) and, with adapters, a primary
-		/// adapter key holding the settings and a secondary one. Later runs have InitialLoad "0".
+		/// Lays the driver's key with XGWarCat (none where it is null), another adapter's key with neither
+		/// a description nor a Catalyst version and, with adapters, a primary adapter key holding the
+		/// settings and a secondary one. Later runs have InitialLoad "0".
 		static void Install(string xgWarCat, bool adapters, bool firstRun)
 		{
 			Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet", false);
 			if (xgWarCat != null) Set(Driver, "XGWarCat=" + xgWarCat);
 			if (!firstRun) Set(Driver, "InitialLoad=0");
+			Set(Other);
 			if (!adapters) return;
 			Set(Primary, new[] { "Device Description=Display Adapter", "Catalyst_Version=8.12" }.Concat(Settings).ToArray());
 			Set(Secondary, "Device Description=Display Adapter Secondary");
@@ -168,6 +171,10 @@ namespace XGWarCatCPanel.Tests
 				Assert.Equal("1", Read(adapter, "AntiAlias"));
 				Assert.Equal("0", Read(adapter, "AntiAliasSamples"));
 			}
+			// With the primary adapter alone, nothing is written outside its key.
+			Registry.LocalMachine.DeleteSubKeyTree(Secondary);
+			Run(form => Click(form, "button1"));
+			Assert.Null(Registry.LocalMachine.GetValue("AntiAlias"));
 		}
 
 		[Fact]
