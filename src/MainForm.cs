@@ -26,9 +26,9 @@ namespace XGWarCatCPanel
 		private ComboBox ComboAntiAlias;
 		private CheckBox CheckAdaptiveAA;
 		private FlowLayoutPanel flowLayoutPanel1;
-		private Button button2;
+		private Button BtnOK;
 		private Button BtnCancel;
-		private Button button1;
+		private Button BtnApply;
 		private GroupBox groupBox4;
 		private GroupBox groupBox3;
 		private GroupBox groupBox2;
@@ -55,16 +55,16 @@ namespace XGWarCatCPanel
 			this.Close();
 		}
 
-		void Button1Click(object sender, EventArgs e)
+		void BtnApplyClick(object sender, EventArgs e)
 		{
 			ApplySettings();
 		}
 
 		/// <summary>
-		/// OK applies the settings and then closes the form. Apply (Button1Click) saves without
+		/// OK applies the settings and then closes the form. Apply (BtnApplyClick) saves without
 		/// closing.
 		/// </summary>
-		void Button2Click(object sender, EventArgs e)
+		void BtnOKClick(object sender, EventArgs e)
 		{
 			ApplySettings();
 			this.Close();
@@ -573,8 +573,8 @@ namespace XGWarCatCPanel
 		private void InitializeComponent()
 		{
 			this.BtnCancel = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
+			this.BtnApply = new System.Windows.Forms.Button();
+			this.BtnOK = new System.Windows.Forms.Button();
 			this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.ComboAdaptiveAA = new System.Windows.Forms.ComboBox();
@@ -615,25 +615,25 @@ namespace XGWarCatCPanel
 			this.BtnCancel.UseVisualStyleBackColor = true;
 			this.BtnCancel.Click += new System.EventHandler(this.BtnCancelClick);
 			// 
-			// button1
+			// BtnApply
 			// 
-			this.button1.Location = new System.Drawing.Point(273, 339);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 6;
-			this.button1.Text = "Apply";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.Button1Click);
+			this.BtnApply.Location = new System.Drawing.Point(273, 339);
+			this.BtnApply.Name = "BtnApply";
+			this.BtnApply.Size = new System.Drawing.Size(75, 23);
+			this.BtnApply.TabIndex = 6;
+			this.BtnApply.Text = "Apply";
+			this.BtnApply.UseVisualStyleBackColor = true;
+			this.BtnApply.Click += new System.EventHandler(this.BtnApplyClick);
 			// 
-			// button2
+			// BtnOK
 			// 
-			this.button2.Location = new System.Drawing.Point(111, 339);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(75, 23);
-			this.button2.TabIndex = 7;
-			this.button2.Text = "OK";
-			this.button2.UseVisualStyleBackColor = true;
-			this.button2.Click += new System.EventHandler(this.Button2Click);
+			this.BtnOK.Location = new System.Drawing.Point(111, 339);
+			this.BtnOK.Name = "BtnOK";
+			this.BtnOK.Size = new System.Drawing.Size(75, 23);
+			this.BtnOK.TabIndex = 7;
+			this.BtnOK.Text = "OK";
+			this.BtnOK.UseVisualStyleBackColor = true;
+			this.BtnOK.Click += new System.EventHandler(this.BtnOKClick);
 			// 
 			// flowLayoutPanel1
 			// 
@@ -905,8 +905,8 @@ namespace XGWarCatCPanel
 			this.ClientSize = new System.Drawing.Size(360, 375);
 			this.Controls.Add(this.BtnDefaults);
 			this.Controls.Add(this.flowLayoutPanel1);
-			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.BtnOK);
+			this.Controls.Add(this.BtnApply);
 			this.Controls.Add(this.BtnCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.Name = "MainForm";

@@ -162,7 +162,7 @@ namespace XGWarCatCPanel.Tests
 			{
 				Find<CheckBox>(form, "CheckTriBuf").Checked = false;
 				Find<CheckBox>(form, "CheckAntiAlias").Checked = false;
-				Click(form, "button1");
+				Click(form, "BtnApply");
 				Assert.True(form.Visible);
 			});
 			foreach (string adapter in new[] { Primary, Secondary })
@@ -173,7 +173,7 @@ namespace XGWarCatCPanel.Tests
 			}
 			// With the primary adapter alone, nothing is written outside its key.
 			Registry.LocalMachine.DeleteSubKeyTree(Secondary);
-			Run(form => Click(form, "button1"));
+			Run(form => Click(form, "BtnApply"));
 			Assert.Null(Registry.LocalMachine.GetValue("AntiAlias"));
 		}
 
@@ -184,7 +184,7 @@ namespace XGWarCatCPanel.Tests
 			Run(form =>
 			{
 				Find<CheckBox>(form, "CheckGeoInst").Checked = true;
-				Click(form, "button2");
+				Click(form, "BtnOK");
 				Assert.True(form.IsDisposed);
 			});
 			Assert.Equal("1", Read(Primary, "GI"));
@@ -261,7 +261,7 @@ namespace XGWarCatCPanel.Tests
 						Find<ComboBox>(form, list).SelectedIndex = Math.Min(i, Find<ComboBox>(form, list).Items.Count - 1);
 					Find<RadioButton>(form, vsync[i]).Checked = true;
 					Find<RadioButton>(form, i % 2 == 0 ? "RadioAFPerf" : "RadioAFQuality").Checked = true;
-					Click(form, "button1");
+					Click(form, "BtnApply");
 				});
 				Run(form =>
 				{
