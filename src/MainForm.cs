@@ -76,8 +76,7 @@ namespace XGWarCatCPanel
 			bool found = false;
 			if (ClassKeys != null)
 			{
-				string[] videorootkeys = ClassKeys.GetSubKeyNames();
-				foreach (string item in videorootkeys)
+				foreach (string item in ClassKeys.GetSubKeyNames())
 				{
 					// Only the first instance subkey "0000" of each adapter is checked. When
 					// several adapters match, the last one enumerated wins.
@@ -325,7 +324,6 @@ namespace XGWarCatCPanel
 				return;
 			}
 
-			keyval = "";
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AntiAlias");
 			if (keyval == "2")
 			{ //AA enabled?
@@ -437,7 +435,7 @@ namespace XGWarCatCPanel
 		/// </summary>
 		void LoadDefaults()
 		{
-			string keyval = "";
+			string keyval;
 			keyval = ReadRegStr(Registry.LocalMachine, VideoClass0, "AntiAlias_DEF");
 			CheckAntiAlias.Checked = (keyval == "2");
 			if (CheckAntiAlias.Checked)
