@@ -118,7 +118,7 @@ namespace XGWarCatCPanel
 				// The driver is recognised only when the XGWarCat value is the string "1".
 				bool driver = (string)WarDrvKey.GetValue("XGWarCat") == "1";
 				WarDrvKey.Close();
-				if (driver) return true;
+				return driver;
 			}
 			return false;
 		}
@@ -132,7 +132,7 @@ namespace XGWarCatCPanel
 				// as a first run.
 				bool initial = (string)WarDrvKey.GetValue("InitialLoad") != "0";
 				WarDrvKey.Close();
-				if (initial) return true;
+				return initial;
 			}
 			return false;
 		}
